@@ -9,6 +9,12 @@ namespace @base
     /// </summary>
     public enum PaintStyle { Fill, Line }
 
+    public class TrendSignal { }
+
+    internal class ScaleInfo { }
+
+    internal class RankItem { }
+
     /// <summary>
     /// None is the first member and so equals zero, the default for an unset field of this type.
     /// </summary>

@@ -3,11 +3,17 @@ using System.Windows.Forms;
 namespace @bool
 {
     public delegate void MessageHandler(string p0);
+
+    public class RecordArgs : System.EventArgs { }
+
+    internal class CustomerRecord { }
 }
 
 namespace @break
 {
     public delegate void IndexHandler(int p0);
+
+    public class SizeLimit { }
 
     public enum DownloadStatus { DownloadFinish, SymbolFinish, Error }
 

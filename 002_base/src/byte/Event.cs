@@ -9,6 +9,8 @@ namespace @byte
 
     public delegate void NameHandler(string p0);
 
+    public class ShapeCanvas { }
+
     /// <summary>
     /// Implementations receive one customer record per call.
     /// </summary>

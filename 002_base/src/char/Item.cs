@@ -8,6 +8,8 @@ namespace @char
 
     public delegate void TitleHandler(string p0);
 
+    public class LabelTemplate { }
+
     public enum FeedState
     {
         Connect,
