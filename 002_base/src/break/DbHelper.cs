@@ -1,3 +1,5 @@
+using System.Configuration;
+using System.Data;
 using System.Data.OleDb;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -14,11 +16,20 @@ namespace @break
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void PrepareCommand(System.Data.OleDb.OleDbCommand command, System.Data.OleDb.OleDbParameter[] commandParameters, string selFlds, string tblName)
         {
+            DbHelper.Open();
+            command.Connection = DbHelper.connection;
+            command.CommandText = string.Format(command.CommandText, selFlds, tblName);
+            if (commandParameters != null)
+                command.Parameters.AddRange(commandParameters);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Open()
         {
+            if (DbHelper.connection == null)
+                DbHelper.connection = new OleDbConnection(ConfigurationManager.ConnectionStrings["Database"].ConnectionString);
+            if (DbHelper.connection.State != ConnectionState.Open)
+                DbHelper.connection.Open();
         }
 
         /// <summary>
@@ -28,7 +39,9 @@ namespace @break
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Data.OleDb.OleDbDataReader ExecuteReader(string selFlds, string tblName, params System.Data.OleDb.OleDbParameter[] parms)
         {
-            return null;
+            OleDbCommand command = new OleDbCommand("SELECT {0} FROM {1}");
+            DbHelper.PrepareCommand(command, parms, selFlds, tblName);
+            return command.ExecuteReader();
         }
 
         /// <summary>
@@ -37,7 +50,11 @@ namespace @break
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int ExecuteUpdate(string selFlds, string tblName, params System.Data.OleDb.OleDbParameter[] parms)
         {
-            return 0;
+            using (OleDbCommand command = new OleDbCommand("UPDATE {1} SET {0}"))
+            {
+                DbHelper.PrepareCommand(command, parms, selFlds, tblName);
+                return command.ExecuteNonQuery();
+            }
         }
 
         /// <summary>
@@ -46,7 +63,11 @@ namespace @break
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static object ExecuteScalar(string selFlds, string tblName, params System.Data.OleDb.OleDbParameter[] parms)
         {
-            return null;
+            using (OleDbCommand command = new OleDbCommand("SELECT {0} FROM {1}"))
+            {
+                DbHelper.PrepareCommand(command, parms, selFlds, tblName);
+                return command.ExecuteScalar();
+            }
         }
 
         /// <summary>
