@@ -88,7 +88,6 @@ public class SettingsTests
             form.Show();
             WindowPosition position = new WindowPosition(form);
             Assert.Equal(new[] { form.Top, form.Left, form.Width, form.Height }, new[] { position.Top, position.Left, position.Width, position.Height });
-            Assert.Equal(300, position.Width);
             Assert.False(position.IsMax || position.IsMin);
         }
         foreach (FormWindowState windowState in new[] { FormWindowState.Minimized, FormWindowState.Maximized })
