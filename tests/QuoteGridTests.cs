@@ -8,6 +8,9 @@ using System.Windows.Forms;
 using @base;
 using Xunit;
 
+// Windows Forms and Mono's drawing library are not made for tests drawing on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class QuoteGridTests : IDisposable
 {
     // The window host's part: quotes by symbol, and every other action it is told.

@@ -266,7 +266,7 @@ namespace @base
             Grid.AllowUserToAddRows = true;
             Grid.AllowUserToDeleteRows = false;
             Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            int height = Grid.ColumnHeadersHeight;
+            int height = 4;
             foreach (HeadingInfo heading in Source.Headings)
             {
                 DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
@@ -383,7 +383,7 @@ namespace @base
                 List<string> kept = new List<string>();
                 foreach (RowInfo row in Source.Rows)
                 {
-                    if (row.Target == RowKind.Symbol && row.Text != oldSymbol)
+                    if (row.Target == RowKind.Symbol && !string.Equals(row.Text.Trim(), oldSymbol, StringComparison.OrdinalIgnoreCase))
                         kept.Add(row.Text);
                 }
                 // The row goes once the edit that raised this event has ended.
