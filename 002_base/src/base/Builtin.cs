@@ -111,11 +111,11 @@ namespace @base
                 if (row.Visible && !row.IsNewRow)
                     top += row.Height;
             Bitmap image = new Bitmap(width, top);
-            using (Graphics grap = Graphics.FromImage(image))
+            using (Graphics graphics = Graphics.FromImage(image))
             {
-                grap.Clear(Color.White);
+                graphics.Clear(Color.White);
                 for (int i = 0; i < columns.Count; i++)
-                    DrawHeading(grap, height, i, headingWidth);
+                    DrawHeading(graphics, height, i, headingWidth);
                 top = height;
                 foreach (DataGridViewRow row in Grid.Rows)
                 {
@@ -124,8 +124,8 @@ namespace @base
                     for (int i = 0; i < columns.Count; i++)
                     {
                         Rectangle box = new Rectangle(i * headingWidth, top, headingWidth - 1, row.Height - 1);
-                        grap.DrawRectangle(Pens.Gray, box);
-                        grap.DrawString(Convert.ToString(row.Cells[columns[i].Index].Value), Grid.Font, Brushes.Black, box);
+                        graphics.DrawRectangle(Pens.Gray, box);
+                        graphics.DrawString(Convert.ToString(row.Cells[columns[i].Index].Value), Grid.Font, Brushes.Black, box);
                     }
                     top += row.Height;
                 }
@@ -134,12 +134,12 @@ namespace @base
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void DrawHeading(Graphics grap, int height, int headingIndex, int headingWidth)
+        private void DrawHeading(Graphics graphics, int height, int headingIndex, int headingWidth)
         {
             Rectangle box = new Rectangle(headingIndex * headingWidth, 0, headingWidth - 1, height - 1);
-            grap.FillRectangle(Brushes.LightGray, box);
-            grap.DrawRectangle(Pens.Black, box);
-            grap.DrawString(VisibleColumns()[headingIndex].HeaderText, Grid.Font, Brushes.Black, box);
+            graphics.FillRectangle(Brushes.LightGray, box);
+            graphics.DrawRectangle(Pens.Black, box);
+            graphics.DrawString(VisibleColumns()[headingIndex].HeaderText, Grid.Font, Brushes.Black, box);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -444,11 +444,11 @@ namespace @base
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public int GetColumnIndex(string symbolName)
+        public int GetColumnIndex(string fieldName)
         {
             foreach (DataGridViewColumn column in Grid.Columns)
             {
-                if (column.HeaderText == symbolName)
+                if (column.HeaderText == fieldName)
                     return column.Index;
             }
             return -1;
@@ -589,7 +589,7 @@ namespace @base
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnSortCompare(object sender, DataGridViewSortCompareEventArgs e)
         {
-            e.SortResult = CompareSymbols(Convert.ToString(e.CellValue1), Convert.ToString(e.CellValue2), SortOrder.Ascending);
+            e.SortResult = CompareValues(Convert.ToString(e.CellValue1), Convert.ToString(e.CellValue2), SortOrder.Ascending);
             e.Handled = true;
         }
 
@@ -598,11 +598,11 @@ namespace @base
         /// whether it is inverted.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private int CompareSymbols(string oldSymbol, string newSymbol, SortOrder sortOrder)
+        private int CompareValues(string text1, string text2, SortOrder sortOrder)
         {
-            double oldValue, newValue;
-            int result = double.TryParse(oldSymbol, out oldValue) && double.TryParse(newSymbol, out newValue)
-                ? oldValue.CompareTo(newValue) : string.Compare(oldSymbol, newSymbol, true);
+            double value1, value2;
+            int result = double.TryParse(text1, out value1) && double.TryParse(text2, out value2)
+                ? value1.CompareTo(value2) : string.Compare(text1, text2, true);
             return sortOrder == SortOrder.Descending ? -result : result;
         }
 
@@ -619,19 +619,19 @@ namespace @base
         }
 
         /// <summary>
-        /// The parameter named rowIndex is passed in as a column position.
+        /// columnIndex is the column's position in the grid.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SetColumnVisible(bool showFlag, int rowIndex)
+        public void SetColumnVisible(bool visible, int columnIndex)
         {
-            Grid.Columns[rowIndex].Visible = showFlag;
+            Grid.Columns[columnIndex].Visible = visible;
             Request(WindowAction.WindowChanged, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SetColumnFrozen(bool showFlag, int rowIndex)
+        public void SetColumnFrozen(bool frozen, int columnIndex)
         {
-            Grid.Columns[rowIndex].Frozen = showFlag;
+            Grid.Columns[columnIndex].Frozen = frozen;
             Request(WindowAction.WindowChanged, null);
         }
 
@@ -639,13 +639,13 @@ namespace @base
         /// Each SortSetting in the array is applied in turn, so order sets the sort precedence.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void ApplySort(SortSetting[] showFlags)
+        public void ApplySort(SortSetting[] sortSettings)
         {
             Grid.Sort(Comparer<object>.Create(delegate(object x, object y)
             {
-                foreach (SortSetting setting in showFlags)
+                foreach (SortSetting setting in sortSettings)
                 {
-                    int result = CompareSymbols(Convert.ToString(((DataGridViewRow)x).Cells[setting.Column].Value),
+                    int result = CompareValues(Convert.ToString(((DataGridViewRow)x).Cells[setting.Column].Value),
                         Convert.ToString(((DataGridViewRow)y).Cells[setting.Column].Value), setting.Order);
                     if (result != 0)
                         return result;
@@ -657,9 +657,9 @@ namespace @base
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public void SetSource(QuoteTable type)
+        public void SetSource(QuoteTable source)
         {
-            Source = type;
+            Source = source;
             Reload();
         }
 
@@ -751,10 +751,10 @@ namespace @base
     public class RowInfo
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public RowInfo(RowKind type, int height, string text)
+        public RowInfo(RowKind type, int order, string text)
         {
             Target = type;
-            Order = height;
+            Order = order;
             Text = text;
         }
 

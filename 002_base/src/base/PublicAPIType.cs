@@ -87,8 +87,8 @@ namespace @base
     /// <summary>
     /// Handlers receive the event kind first; the second argument's type depends on that kind.
     /// </summary>
-    public delegate void FeedEventHandler(FeedEvent p0, object p1);
-    public delegate void RequestEventHandler(RequestKind p0, object p1);
+    public delegate void FeedEventHandler(FeedEvent kind, object data);
+    public delegate void RequestEventHandler(RequestKind kind, object data);
 
     /// <summary>
     /// The numbers are explicit so that integer casts on either side of the feed stay stable.
@@ -125,7 +125,7 @@ namespace @base
         None
     }
 
-    public delegate void WaitStateHandler(WaitState p0, object p1);
+    public delegate void WaitStateHandler(WaitState state, object data);
 
     public enum ViewMode { STREAM, SCREEN }
 
@@ -153,7 +153,7 @@ namespace @base
         Connected
     }
 
-    public delegate void ServiceEventHandler(ServiceEvent p0, object p1);
+    public delegate void ServiceEventHandler(ServiceEvent kind, object data);
 
     public enum SymbolScope
     {
@@ -169,14 +169,14 @@ namespace @base
         Last500
     }
 
-    public delegate void ConnectionEventHandler(ConnectionEvent p0, object p1);
+    public delegate void ConnectionEventHandler(ConnectionEvent kind, object data);
 
     public enum Language
     {
         English, ChineseSimple
     }
 
-    public delegate void ChartChangeHandler(ChartChange p0, object p1);
+    public delegate void ChartChangeHandler(ChartChange change, object data);
 
     public enum ChartChange { BarTypeChanged, CompressionChanged }
 
@@ -202,7 +202,7 @@ namespace @base
     /// Unlike the other handlers, this one returns an object, so a requester such as GetCache can
     /// get a value back from the window host.
     /// </summary>
-    public delegate object WindowActionHandler(WindowAction p0, WindowType p1, object p2);
+    public delegate object WindowActionHandler(WindowAction action, WindowType windowType, object data);
 
     public enum WindowType
     {
@@ -224,7 +224,7 @@ namespace @base
         LabelRow = 1
     }
 
-    public delegate void HintHandler(HintKind p0, object p1);
+    public delegate void HintHandler(HintKind kind, object data);
 
     public enum HintKind
     {
@@ -338,7 +338,7 @@ namespace @base
     /// <summary>
     /// Returns whether the proposed size is accepted; a false result is meant to reject the resize.
     /// </summary>
-    public delegate bool SizeValidator(global::@break.SizeLimit p0);
+    public delegate bool SizeValidator(global::@break.SizeLimit size);
 
     public enum DrawingTool
     {

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace @bool
 {
-    public delegate void MessageHandler(string p0);
+    public delegate void MessageHandler(string message);
 
     public class RecordArgs : System.EventArgs { }
 
@@ -11,7 +11,7 @@ namespace @bool
 
 namespace @break
 {
-    public delegate void IndexHandler(int p0);
+    public delegate void IndexHandler(int index);
 
     public class SizeLimit { }
 
@@ -20,7 +20,7 @@ namespace @break
     /// <summary>
     /// It takes a FeedState from another namespace, not the DownloadStatus declared beside it.
     /// </summary>
-    public delegate void DownloadStatusHandler(global::@char.FeedState p0, object p1);
+    public delegate void DownloadStatusHandler(global::@char.FeedState state, object data);
 }
 
 namespace @catch
@@ -30,12 +30,12 @@ namespace @catch
     /// </summary>
     public enum StorageFormat { Binary, Document }
 
-    public delegate void RecordHandler(object p0, global::@bool.RecordArgs p1);
+    public delegate void RecordHandler(object sender, global::@bool.RecordArgs e);
 }
 
 namespace @checked
 {
-    public delegate void TrendHandler(string p0, global::@base.TrendSignal p1);
+    public delegate void TrendHandler(string symbol, global::@base.TrendSignal signal);
 
     /// <summary>
     /// The numbers leave gaps (up 1-3, down 30-32, breaks 41-42), so a value cannot serve as an
@@ -57,5 +57,5 @@ namespace @checked
 
 namespace @class
 {
-    public delegate void ItemsHandler(System.Collections.Generic.List<global::@byte.ShapeCanvas> p0);
+    public delegate void ItemsHandler(System.Collections.Generic.List<global::@byte.ShapeCanvas> items);
 }

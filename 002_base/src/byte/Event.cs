@@ -7,7 +7,7 @@ namespace @byte
     /// </summary>
     public enum Direction { Up, Down, Even }
 
-    public delegate void NameHandler(string p0);
+    public delegate void NameHandler(string name);
 
     public class ShapeCanvas { }
 
@@ -16,6 +16,6 @@ namespace @byte
     /// </summary>
     internal interface ICustomerHandler
     {
-        void Handle(global::@bool.CustomerRecord p0);
+        void Handle(global::@bool.CustomerRecord record);
     }
 }

@@ -6,7 +6,7 @@ namespace @char
 {
     public enum PriceField { Open, Close, High, Low }
 
-    public delegate void TitleHandler(string p0);
+    public delegate void TitleHandler(string title);
 
     public class LabelTemplate { }
 
@@ -20,9 +20,9 @@ namespace @char
 
 namespace @case
 {
-    public delegate void LabelHandler(global::@char.LabelTemplate p0);
+    public delegate void LabelHandler(global::@char.LabelTemplate label);
 
-    public delegate void SymbolHandler(string p0);
+    public delegate void SymbolHandler(string symbol);
 
     /// <summary>
     /// Start hands the feed its callbacks and a queue. Flush pushes any buffered output through
@@ -30,7 +30,7 @@ namespace @case
     /// </summary>
     internal interface IQuoteFeed
     {
-        void Start(global::@checked.TrendHandler p0, LabelHandler p1, global::@bool.MessageHandler p2, Queue<global::@base.ScaleInfo> p3);
+        void Start(global::@checked.TrendHandler trendHandler, LabelHandler labelHandler, global::@bool.MessageHandler messageHandler, Queue<global::@base.ScaleInfo> queue);
         void Flush();
     }
 
@@ -59,11 +59,11 @@ namespace @case
     /// </summary>
     internal interface ISymbolStore
     {
-        void Add(string p0, List<global::@base.RankItem> p1);
-        void SetCount(string p0, int p1);
-        void Remove(string p0);
-        void Update(string p0, int p1);
-        IList<global::@base.RankItem> GetItems(string p0, int p1, int p2);
-        IList<global::@base.RankItem> GetRange(string p0, int p1, int p2);
+        void Add(string key, List<global::@base.RankItem> items);
+        void SetCount(string key, int count);
+        void Remove(string key);
+        void Update(string key, int value);
+        IList<global::@base.RankItem> GetItems(string key, int from, int to);
+        IList<global::@base.RankItem> GetRange(string key, int from, int to);
     }
 }

@@ -76,8 +76,8 @@ namespace ActivationService {
         
         public bool Expand = false;
         
-        public HighLow(double h, double l, bool expaned) {
-            Expand = expaned;
+        public HighLow(double h, double l, bool expand) {
+            Expand = expand;
             High = h;
             Low = l;
         }
